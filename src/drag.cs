@@ -1560,9 +1560,9 @@ using UnityEngine;
                         {
 
                             gameObject.GetComponent<SpriteRenderer>().sortingOrder = 3;
-                            // Reads indices 0 to 7 of cl1, so cl1 needs at least 8 entries. The
-                            // pack object is looked up again on every pass.
-                            for (int i = 0; i < 8; i++)
+                            // Reads the whole of cl1. The pack object is looked up again on every
+                            // pass.
+                            for (int i = 0; i < GameObject.Find("pack").GetComponent<Packing>().cl1.Length; i++)
                             {
                                 // A name found in cl1 brings only child 0 above the box.
                                 if (gameObject.transform.name == GameObject.Find("pack").GetComponent<Packing>().cl1[i])
@@ -1570,9 +1570,9 @@ using UnityEngine;
                                     gameObject.transform.GetChild(0).GetComponent<SpriteRenderer>().sortingOrder = 4;
                                 }
                             }
-                            // cl2 needs at least 3 entries, and a name found there must have
-                            // children 0, 1 and 2.
-                            for (int i = 0; i < 3; i++)
+                            // Reads the whole of cl2; a name found there must have children 0, 1
+                            // and 2.
+                            for (int i = 0; i < GameObject.Find("pack").GetComponent<Packing>().cl2.Length; i++)
                             {
                                 if (gameObject.transform.name == GameObject.Find("pack").GetComponent<Packing>().cl2[i])
                                 {
@@ -1621,14 +1621,14 @@ using UnityEngine;
 
                             gameObject.GetComponent<SpriteRenderer>().sortingOrder = 3;
 
-                            for (int i = 0; i < 8; i++)
+                            for (int i = 0; i < GameObject.Find("pack").GetComponent<Packing>().cl1.Length; i++)
                             {
                                 if (gameObject.transform.name == GameObject.Find("pack").GetComponent<Packing>().cl1[i])
                                 {
                                     gameObject.transform.GetChild(0).GetComponent<SpriteRenderer>().sortingOrder = 4;
                                 }
                             }
-                            for (int i = 0; i < 3; i++)
+                            for (int i = 0; i < GameObject.Find("pack").GetComponent<Packing>().cl2.Length; i++)
                             {
                                 if (gameObject.transform.name == GameObject.Find("pack").GetComponent<Packing>().cl2[i])
                                 {
