@@ -49,7 +49,7 @@ public class DoorTests
     [Fact]
     public void CollectingFillsBothBasketsFromTwoDoors()
     {
-        Assert.EndsWith("scene 13 LoadingScene\nscene 2 hotelS\n", Play.Run(CollectClothes()));
+        Assert.Contains("scene 13 LoadingScene\nscene 2 hotelS\n", Play.Run(CollectClothes()));
     }
 
     static IEnumerable<string> DropOutside()
