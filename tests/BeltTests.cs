@@ -54,8 +54,6 @@ public class BeltTests
         Assert.Equal(0, GameManager.Instance.ctr);
     }
 
-    static readonly string[][] Labels = { new[] { "labels[0]", "labels[2]" }, new[] { "labels[1]", "labels[3]" }, new[] { "labels[4]", "labels[6]" }, new[] { "labels[5]", "labels[7]" } };
-
     static IEnumerable<string> Pack()
     {
         yield return "load 1";
@@ -68,8 +66,7 @@ public class BeltTests
             yield return "add item" + i + " Drag";
         }
         yield return "wait 1";
-        Assert.Contains("sprite " + Labels[xt - 1][0] + ",", Play.Shown("label1"));
-        Assert.Contains("sprite " + Labels[xt - 1][1] + ",", Play.Shown("label2"));
+        Play.ShowsLabels(xt);
         for (int i = 0; i < 8; i++)
         {
             if (i == 4)

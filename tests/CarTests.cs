@@ -46,8 +46,6 @@ public class CarTests
         Assert.Contains("scene 13 LoadingScene\nscene 3 divideCloths\n", Play.Run(ToTheLaundry()));
     }
 
-    static readonly string[][] Labels = { new[] { "labels[0]", "labels[2]" }, new[] { "labels[1]", "labels[3]" }, new[] { "labels[4]", "labels[6]" }, new[] { "labels[5]", "labels[7]" } };
-
     static IEnumerable<string> BackToTheHotel()
     {
         yield return "load 1";
@@ -55,8 +53,7 @@ public class CarTests
         int xt = GameManager.Instance.xt;
         yield return "load 11";
         yield return "wait 6";
-        Assert.Contains("sprite " + Labels[xt - 1][0] + ",", Play.Shown("label1"));
-        Assert.Contains("sprite " + Labels[xt - 1][1] + ",", Play.Shown("label2"));
+        Play.ShowsLabels(xt);
         Assert.Contains("position (3.7, -2.22, 0)", Play.Shown("bas1"));
         foreach (string basket in new[] { "bas1", "bas2" })
         {

@@ -76,8 +76,6 @@ public class DoorTests
         Play.Run(DropOutside());
     }
 
-    static readonly string[][] Labels = { new[] { "labels[0]", "labels[2]" }, new[] { "labels[1]", "labels[3]" }, new[] { "labels[4]", "labels[6]" }, new[] { "labels[5]", "labels[7]" } };
-
     static IEnumerable<string> ReturnClothes()
     {
         yield return "load 1";
@@ -91,8 +89,7 @@ public class DoorTests
         yield return "tag bas2 boxes";
         yield return "add bas2 Drag";
         yield return "wait 5";
-        Assert.Contains("sprite " + Labels[xt - 1][0] + ",", Play.Shown("label1"));
-        Assert.Contains("sprite " + Labels[xt - 1][1] + ",", Play.Shown("label2"));
+        Play.ShowsLabels(xt);
         yield return "tap open_door " + doorA;
         yield return "drag bas1" + drop;
         yield return "wait 9";

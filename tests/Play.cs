@@ -38,6 +38,14 @@ static class Play
         return Engine.Show(Engine.Named(name));
     }
 
+    // Layouts 1 to 4 label the baskets and boxes with labels 0 and 2, 1 and 3, 4 and 6, 5 and 7.
+    public static void ShowsLabels(int xt)
+    {
+        int first = new[] { 0, 1, 4, 5 }[xt - 1];
+        Assert.Contains("sprite labels[" + first + "],", Shown("label1"));
+        Assert.Contains("sprite labels[" + (first + 2) + "],", Shown("label2"));
+    }
+
     public static Vector3 Position(string name)
     {
         return Engine.Named(name).transform.position;

@@ -63,14 +63,14 @@ namespace UnityEngine
 
         static object Placeholder(Type type, string name)
         {
-            if (type.IsArray)
+            if (type.IsArray && type != typeof(string[]))
             {
                 Array items = Array.CreateInstance(type.GetElementType(), 10);
                 for (int i = 0; i < 10; i++)
                 {
                     items.SetValue(Placeholder(type.GetElementType(), name + "[" + i + "]"), i);
                 }
-                return type.GetElementType() == typeof(string) ? null : items;
+                return items;
             }
             if (type == typeof(GameObject))
             {
