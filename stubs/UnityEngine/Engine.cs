@@ -350,7 +350,7 @@ namespace UnityEngine
             }
         }
 
-        public static string Number(float value)
+        internal static string Number(float value)
         {
             return Math.Round(value, 2).ToString("0.##", CultureInfo.InvariantCulture);
         }
