@@ -10,6 +10,7 @@ public class IronTests
         string set = "set" + GameManager.Instance.xt;
         yield return "load 9";
         yield return "add press Drag";
+        // The press rests right of the band in which it presses.
         yield return "put press 3 0";
         yield return "wait 2";
         for (int i = 0; i < 8; i++)
