@@ -54,7 +54,7 @@ public class iTween : MonoBehaviour
         Vector3 current = Local(args) ? target.transform.localPosition : target.transform.position;
         Vector3 goal = Goal(args, current, "position");
         float share = Math.Min(1f, Time.deltaTime / Number(args, "time", 1));
-        Vector3 next = new Vector3(current.x + (goal.x - current.x) * share, current.y + (goal.y - current.y) * share, current.z + (goal.z - current.z) * share);
+        Vector3 next = Between(current, goal, share);
         if (Local(args))
         {
             target.transform.localPosition = next;
@@ -114,6 +114,12 @@ public class iTween : MonoBehaviour
             return (Vector3)args[vectorKey];
         }
         return new Vector3(Number(args, "x", current.x), Number(args, "y", current.y), Number(args, "z", current.z));
+    }
+
+    // The point the share t of the way from a to b.
+    static Vector3 Between(Vector3 a, Vector3 b, float t)
+    {
+        return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);
     }
 
     Vector3 Current()
@@ -185,7 +191,7 @@ public class iTween : MonoBehaviour
         }
         elapsed += Time.deltaTime;
         float t = time <= 0 ? 1 : Math.Min(1, elapsed / time);
-        Apply(new Vector3(from.x + (to.x - from.x) * t, from.y + (to.y - from.y) * t, from.z + (to.z - from.z) * t));
+        Apply(Between(from, to, t));
         if (t < 1)
         {
             return;

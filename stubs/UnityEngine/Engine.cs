@@ -193,16 +193,8 @@ namespace UnityEngine
             }
             foreach ((GameObject a, GameObject b) in now.Where(pair => !contacts.Contains(pair)).ToList())
             {
-                Collider colliderA = a.components.OfType<BoxCollider>().First();
-                Collider colliderB = b.components.OfType<BoxCollider>().First();
-                foreach (MonoBehaviour script in a.components.OfType<MonoBehaviour>().ToList())
-                {
-                    Send(script, "OnTriggerEnter", colliderB);
-                }
-                foreach (MonoBehaviour script in b.components.OfType<MonoBehaviour>().ToList())
-                {
-                    Send(script, "OnTriggerEnter", colliderA);
-                }
+                Message(a, "OnTriggerEnter", boxes.First(box => box.gameObject == b));
+                Message(b, "OnTriggerEnter", boxes.First(box => box.gameObject == a));
             }
             contacts = now;
         }
@@ -306,11 +298,17 @@ namespace UnityEngine
         public static void Mouse(GameObject target, string message, Vector3 pointer)
         {
             Input.mousePosition = pointer;
+            Message(target, message);
+        }
+
+        // Sends a message to every script on the object that is not destroyed.
+        static void Message(GameObject target, string message, params object[] args)
+        {
             foreach (MonoBehaviour script in target.components.OfType<MonoBehaviour>().ToList())
             {
                 if (!script.destroyed)
                 {
-                    Send(script, message);
+                    Send(script, message, args);
                 }
             }
         }

@@ -121,7 +121,7 @@ namespace UnityEngine
         internal float angle;
 
         public Vector3 localPosition;
-        public Vector3 localScale = new Vector3(1, 1, 1);
+        internal Vector3 localScale = new Vector3(1, 1, 1);
 
         public Vector3 position
         {
