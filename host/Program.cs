@@ -76,6 +76,11 @@ public static class Program
                 GameObject[] named = w.Skip(2).Select(Engine.Named).ToArray();
                 field.SetValue(Engine.Script, field.FieldType.IsArray ? named : (object)named[0]);
                 break;
+            case "sprite":
+                string[] held = w[2].Split('[', ']');
+                object art = Engine.Script.GetType().GetField(held[0]).GetValue(Engine.Script);
+                Engine.Named(w[1]).GetComponent<SpriteRenderer>().sprite = (Sprite)(held.Length > 1 ? ((Sprite[])art)[int.Parse(held[1])] : art);
+                break;
             case "show":
                 Console.WriteLine(Engine.Show(Engine.Named(w[1])));
                 break;

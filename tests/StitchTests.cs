@@ -83,4 +83,36 @@ public class StitchTests
     {
         Assert.Contains("scene 13 LoadingScene\nscene 9 IronScr\n", Play.Run(Buttons()));
     }
+
+    // Layout 1 with stickers 3 and 5 chosen for its two garments and button style 1 for its third.
+    static IEnumerable<string> Chosen()
+    {
+        GameManager.Instance.xt = 1;
+        GameManager.Instance.clothes = new[] { 4, 6, -1, -1, -1, -1, -1, -1 };
+        GameManager.Instance.Btnclothes = new[] { 2, -1, -1 };
+        yield return "load 9";
+        yield return "set set1 c2 c3a c2a g3 g4 g5 g6 g7";
+        yield return "sprite c2 arr[0]";
+        yield return "sprite c3a arr[1]";
+        yield return "sprite c2a arr3[0]";
+        yield return "wait 1";
+        Assert.Contains("sprite arr2[3],", Play.Shown("c2/0"));
+        Assert.Contains("sprite arr2[5],", Play.Shown("c3a/0"));
+        Assert.Contains("sprite arr4[1],", Play.Shown("c2a/2"));
+        yield return "load 10";
+        yield return "set arr1 c2 c7 c6 p3 p4 p5 p6 p7";
+        yield return "sprite c2 st_cl[0]";
+        yield return "sprite c7 st_cl[1]";
+        yield return "sprite c6 btn_cl[0]";
+        yield return "wait 1";
+        Assert.Contains("sprite str[3],", Play.Shown("c2/0"));
+        Assert.Contains("sprite str[5],", Play.Shown("c7/0"));
+        Assert.Contains("sprite btns[1],", Play.Shown("c6/2"));
+    }
+
+    [Fact]
+    public void TheChosenStickersAndButtonsShowWhenIroningAndPacking()
+    {
+        Assert.Contains("scene 10 Packing\n", Play.Run(Chosen()));
+    }
 }
