@@ -513,16 +513,18 @@ public class Hanging : MonoBehaviour {
 
 		if (GameManager.Instance.start_ani) {
 			// Alpha falls by 0.001 per frame, so the fade is tied to frame rate. From 1.0 to the
-			// 0.3 threshold takes 700 frames, about 11.7 seconds at 60 fps.
-			GameObject.Find ("bg").GetComponent<SpriteRenderer> ().color =  new Color(1,1,1,GameObject.Find ("bg").GetComponent<SpriteRenderer>().color.a - 0.001f);
-			GameObject.Find ("sky").GetComponent<SpriteRenderer> ().color =  new Color(1,1,1,GameObject.Find ("sky").GetComponent<SpriteRenderer>().color.a - 0.001f);
-			GameObject.Find ("sun").GetComponent<SpriteRenderer> ().color =  new Color(1,1,1,GameObject.Find ("sun").GetComponent<SpriteRenderer>().color.a - 0.001f);
+			// 0.3 threshold takes 700 frames, about 11.7 seconds at 60 fps, and there it rests.
+			if (GameObject.Find ("bg").GetComponent<SpriteRenderer> ().color.a > 0.3f) {
+				GameObject.Find ("bg").GetComponent<SpriteRenderer> ().color =  new Color(1,1,1,GameObject.Find ("bg").GetComponent<SpriteRenderer>().color.a - 0.001f);
+				GameObject.Find ("sky").GetComponent<SpriteRenderer> ().color =  new Color(1,1,1,GameObject.Find ("sky").GetComponent<SpriteRenderer>().color.a - 0.001f);
+				GameObject.Find ("sun").GetComponent<SpriteRenderer> ().color =  new Color(1,1,1,GameObject.Find ("sun").GetComponent<SpriteRenderer>().color.a - 0.001f);
+			}
 			// This runs every frame while start_ani is set, so a new 20-second MoveTo is issued
 			// each frame toward the same target.
 			iTween.MoveTo (GameObject.Find ("sun"), iTween.Hash ("x", 5.55f, "y", 1.26f, "islocal", true, "time", 20, "easetype", iTween.EaseType.linear));
 
 			// Both conditions must hold before the sky brightens again. If bg is faded but the sun
-			// has not yet passed x 5.3, the fade keeps going and alpha can drop below 0.3.
+			// has not yet passed x 5.3, the sky stays at 0.3 until it does.
 			if (GameObject.Find ("bg").GetComponent<SpriteRenderer> ().color.a <= 0.3f) {
 				// This reads the world position, while the tween above moves in local space. The
 				// 5.3 check only lines up with the 5.55 target if the sun's parent has no offset.

@@ -54,8 +54,8 @@ public class HangingTests
             yield return "drag " + pieces[1][i] + Slots[i];
         }
         Assert.Equal(10, GameManager.Instance.ctr);
-        yield return "wait 25";
-        Assert.True(UnityEngine.GameObject.Find("sky").GetComponent<UnityEngine.SpriteRenderer>().color.a < 0.3f);
+        yield return "wait 20";
+        Assert.True(UnityEngine.GameObject.Find("sky").GetComponent<UnityEngine.SpriteRenderer>().color.a <= 0.3f);
         yield return "wait 25";
         Assert.Contains("color (1, 1, 1, 1)", Play.Shown("sky"));
         for (int round = 0; round < 2; round++)
