@@ -1663,8 +1663,8 @@ using UnityEngine;
         }
 
         // The press starts pressing whenever its pivot is strictly between x 0.13 and 1.52. There
-        // is no y bound and the Drag is not destroyed, so the sound and the coroutine start again
-        // on every drag frame inside that band.
+        // is no y bound and the Drag is not destroyed, so this runs on every drag frame inside that
+        // band: the sound starts when it is not already playing, and press_cloth clears flag at once.
         if (gameObject.transform.name == "press")
         {
             if (gameObject.transform.position.x > 0.13)
@@ -1672,7 +1672,10 @@ using UnityEngine;
                 if (gameObject.transform.position.x < 1.52)
                 {
                     GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
-                    GameObject.Find("pS").GetComponent<AudioSource>().Play();
+                    if (!GameObject.Find("pS").GetComponent<AudioSource>().isPlaying)
+                    {
+                        GameObject.Find("pS").GetComponent<AudioSource>().Play();
+                    }
 
                     // press_cloth starts only while flag is true. The sound plays either way.
                     if (GameManager.Instance.flag)

@@ -797,7 +797,9 @@ public class dryClothes : MonoBehaviour {
 		// once per start.
 		if (!GameManager.Instance.i_time) {
 
-			GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+				GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			}
 
 			GameManager.Instance.i_timer -= Time.deltaTime;
 			// The leading "0" is written by hand because the cast drops the fraction. For example,
@@ -828,7 +830,9 @@ public class dryClothes : MonoBehaviour {
 		// i_timer3 with tm2, ArmAnim3, legs2 and the bubble1/water1a fields.
 		if (!GameManager.Instance.i_time3) {
 
-			GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+				GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			}
 
 			GameManager.Instance.i_timer3 -= Time.deltaTime;
 			tm2.text = "00 : 0" + (int)(GameManager.Instance.i_timer3) + "";
@@ -851,7 +855,9 @@ public class dryClothes : MonoBehaviour {
 				// pairs i_timer2 with tm3, ArmAnim2 and legs3.
 				if (!GameManager.Instance.i_time2) {
 
-					GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+					if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+						GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+					}
 
 					GameManager.Instance.i_timer2 -= Time.deltaTime;
 					tm3.text = "00 : 0" + (int)(GameManager.Instance.i_timer2) + "";
@@ -872,7 +878,9 @@ public class dryClothes : MonoBehaviour {
 				}
 				if (!GameManager.Instance.i_time4) {
 
-					GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+					if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+						GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+					}
 
 					GameManager.Instance.i_timer4 -= Time.deltaTime;
 					tm4.text = "00 : 0" + (int)(GameManager.Instance.i_timer4) + "";

@@ -1231,7 +1231,9 @@ public class washClothes : MonoBehaviour {
 		// displayed as "19" because the int cast truncates. The block stops below 1, so the last
 		// number shown is "01".
 		if (GameManager.Instance.i_time == false) {
-			GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+				GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			}
 			GameManager.Instance.i_timer = GameManager.Instance.i_timer - Time.deltaTime;
 			tm.text = "00 : " + ((int)GameManager.Instance.i_timer).ToString ("00") + "";
 			// When the timer ends, the sounds and animator stop and i_time returns to true so this
@@ -1253,7 +1255,9 @@ public class washClothes : MonoBehaviour {
 		// Countdown for machine 2. Its label is tm2, and it deactivates the bubble1 and water1a
 		// fields directly, because they would no longer be found by name once inactive.
 		if (GameManager.Instance.i_time3 == false) {
-			GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+				GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			}
 			GameManager.Instance.i_timer3 = GameManager.Instance.i_timer3 - Time.deltaTime;
 			tm2.text = "00 : " + ((int)GameManager.Instance.i_timer3).ToString ("00") + "";
 			if (GameManager.Instance.i_timer3 < 1) {
@@ -1269,7 +1273,9 @@ public class washClothes : MonoBehaviour {
 
 		// Countdown for machine 3, shown on tm3.
 		if (GameManager.Instance.i_time2 == false) {
-			GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+				GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			}
 			GameManager.Instance.i_timer2 = GameManager.Instance.i_timer2 - Time.deltaTime;
 			tm3.text = "00 : " + ((int)GameManager.Instance.i_timer2).ToString ("00") + "";
 			if (GameManager.Instance.i_timer2 < 1) {
@@ -1287,7 +1293,9 @@ public class washClothes : MonoBehaviour {
 
 		// Countdown for machine 4, shown on tm4.
 		if (GameManager.Instance.i_time4 == false) {
-			GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			if (!GameObject.Find ("timerS").GetComponent<AudioSource> ().isPlaying) {
+				GameObject.Find ("timerS").GetComponent<AudioSource> ().Play ();
+			}
 			GameManager.Instance.i_timer4 = GameManager.Instance.i_timer4 - Time.deltaTime;
 			tm4.text = "00 : " + ((int)GameManager.Instance.i_timer4).ToString ("00") + "";
 			if (GameManager.Instance.i_timer4 < 1) {
