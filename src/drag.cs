@@ -54,7 +54,8 @@ using UnityEngine;
         // Taken before anything else so that the first drag frame keeps the object under the same
         // grab point.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-        // The system cursor stays hidden until OnMouseUp makes it visible again.
+        // The system cursor stays hidden until OnMouseUp, or OnDestroy after an accepted drop,
+        // makes it visible again.
         Cursor.visible = false; if(ActionDownEvent != null)
         {
             ActionDownEvent();
@@ -1953,5 +1954,14 @@ using UnityEngine;
             GameObject.Find("pS").GetComponent<AudioSource>().Stop();
         }
 
+    }
+
+    /// <summary>
+    /// An accepted drop destroys this Drag while the pointer is still held, so OnMouseUp never
+    /// runs for it: the cursor is shown again here.
+    /// </summary>
+    void OnDestroy()
+    {
+        Cursor.visible = true;
     }
 }

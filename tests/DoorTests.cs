@@ -27,6 +27,7 @@ public class DoorTests
             yield return "drag " + garment + i + drop;
             Assert.Equal(i + 1, GameManager.Instance.ctr);
             Assert.Contains("parent basket", Play.Shown(garment + i));
+            Assert.True(UnityEngine.Cursor.visible);
         }
         Assert.Contains("parent basket\n", Play.Shown(garment + "1"));
         yield return "wait 5";

@@ -221,8 +221,8 @@ namespace UnityEngine
                 }
                 else if (obj is Component component)
                 {
-                    component.destroyed = true;
                     component.gameObject.components.Remove(component);
+                    Gone(component);
                 }
             }
             doomed.Clear();
@@ -240,8 +240,18 @@ namespace UnityEngine
                 Remove(child.gameObject);
             }
             gone.destroyed = true;
-            gone.components.ForEach(c => c.destroyed = true);
+            gone.components.ForEach(Gone);
             objects.Remove(gone);
+        }
+
+        // A destroyed script gets OnDestroy.
+        static void Gone(Component component)
+        {
+            component.destroyed = true;
+            if (component is MonoBehaviour script)
+            {
+                Send(script, "OnDestroy");
+            }
         }
 
         // Calls a script's method by name, as the engine calls Start, Update and its messages; an
