@@ -156,7 +156,7 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("w1").GetComponent<Button> ().enabled=true;
 		// The cable prompt pulses with a ping-pong loop, and its Button is enabled first so the
 		// pulse and the tap become available together.
-		iTween.ScaleTo(GameObject.Find ("w1"),iTween.Hash("x",(float)1,"y",(float)1.2,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(GameObject.Find ("w1"),iTween.Hash("x",1f,"y",1.2f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 	
 	}
 
@@ -168,7 +168,7 @@ public class dryClothes : MonoBehaviour {
 
 
 		btn2.GetComponent<Image> ().enabled = true;
-		iTween.ScaleTo(btn2,iTween.Hash("x",(float)1.4,"y",(float)1.4,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(btn2,iTween.Hash("x",1.4f,"y",1.4f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 
 		btn2.GetComponent<Button> ().enabled = true;
 	}
@@ -180,7 +180,7 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("close_door2").GetComponent<SpriteRenderer> ().enabled = true;
 
 		GameObject.Find ("w3").GetComponent<Button> ().enabled=true;
-		iTween.ScaleTo(GameObject.Find ("w3"),iTween.Hash("x",(float)1,"y",(float)1.2,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(GameObject.Find ("w3"),iTween.Hash("x",1f,"y",1.2f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 	
 	}
 	public void close_door4()
@@ -191,7 +191,7 @@ public class dryClothes : MonoBehaviour {
 
 
 		btn4.GetComponent<Image> ().enabled = true;
-		iTween.ScaleTo(btn4,iTween.Hash("x",(float)1.4,"y",(float)1.4,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(btn4,iTween.Hash("x",1.4f,"y",1.4f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 
 		btn4.GetComponent<Button> ().enabled = true;
 	}
@@ -202,7 +202,7 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("plug_wire").GetComponent<SpriteRenderer> ().enabled = true;
 		// Plugging in makes the start button pulse and become tappable. For machine one, the
 		// button's Image is not re-enabled here.
-		iTween.ScaleTo(btn1,iTween.Hash("x",(float)1.4,"y",(float)1.4,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(btn1,iTween.Hash("x",1.4f,"y",1.4f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 
 		btn1.GetComponent<Button> ().enabled = true;
 	}
@@ -227,7 +227,7 @@ public class dryClothes : MonoBehaviour {
 
 
 		btn3.GetComponent<Image> ().enabled = true;
-		iTween.ScaleTo(btn3,iTween.Hash("x",(float)1.4,"y",(float)1.4,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(btn3,iTween.Hash("x",1.4f,"y",1.4f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 
 		btn3.GetComponent<Button> ().enabled = true;
 	}
@@ -239,7 +239,7 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("door4").GetComponent<Image> ().enabled = true;
 
 		// bas4 moves in over 1 s, faster than the 2 s used for the other baskets.
-		iTween.MoveTo(GameObject.Find("bas4"),iTween.Hash("x",(float)5.57f,"y",(float)-2.22f,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bas4"),iTween.Hash("x",5.57f,"y",-2.22f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 
 		GameObject.Find ("openS").GetComponent<AudioSource> ().Play ();
 	}
@@ -266,7 +266,7 @@ public class dryClothes : MonoBehaviour {
 			}
 			// The ping-pong scale loop makes each draggable item pulse until something stops its
 			// tween.
-			iTween.ScaleTo(ar[i], iTween.Hash("x", (float)0.6,"y",(float)0.6,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(ar[i], iTween.Hash("x", 0.6f,"y",0.6f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -294,7 +294,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				m2[i].GetComponent<Drag>().pos = new Vector3(2.9f,-0.74f,0);
 			}
-			iTween.ScaleTo(m2[i], iTween.Hash("x", (float)0.6,"y",(float)0.6,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(m2[i], iTween.Hash("x", 0.6f,"y",0.6f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -317,7 +317,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				m4[i].GetComponent<Drag>().pos = new Vector3(2.9f,-0.75f,0);
 			}
-			iTween.ScaleTo(m4[i], iTween.Hash("x", (float)0.6,"y",(float)0.6,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(m4[i], iTween.Hash("x", 0.6f,"y",0.6f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -341,7 +341,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				b1[i].GetComponent<Drag>().pos = new Vector3(1.21f,-2.29f,0);
 			}
-			iTween.ScaleTo(b1[i], iTween.Hash("x", (float)0.3,"y",(float)0.3,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(b1[i], iTween.Hash("x", 0.3f,"y",0.3f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		Debug.Log("Going to Drag:"+GameManager.Instance.rectno);
@@ -365,7 +365,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				b2[i].GetComponent<Drag>().pos = new Vector3(-3.32f,-2.31f,0);
 			}
-			iTween.ScaleTo(b2[i], iTween.Hash("x", (float)0.3,"y",(float)0.3,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(b2[i], iTween.Hash("x", 0.3f,"y",0.3f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -386,7 +386,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				b3[i].GetComponent<Drag>().pos = new Vector3(1.21f,-2.29f,0);
 			}
-			iTween.ScaleTo(b3[i], iTween.Hash("x", (float)0.3,"y",(float)0.3,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(b3[i], iTween.Hash("x", 0.3f,"y",0.3f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -407,7 +407,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				b4[i].GetComponent<Drag>().pos = new Vector3(0.37f,-2.12f,0);
 			}
-			iTween.ScaleTo(b4[i], iTween.Hash("x", (float)0.3,"y",(float)0.3,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(b4[i], iTween.Hash("x", 0.3f,"y",0.3f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -420,7 +420,7 @@ public class dryClothes : MonoBehaviour {
 
 		// bg at x -3.13 is the second pair of machines and x 6.47 is the first pair. Text/Text2
 		// and Text3/Text4 are the label sets swapped with each pan.
-		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",(float)-3.13,"y",(float)-0.03,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",-3.13f,"y",-0.03f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 
 
 		GameObject.Find ("Text").GetComponent<Text> ().enabled = false;
@@ -438,7 +438,7 @@ public class dryClothes : MonoBehaviour {
 			GameObject.Find ("door3").GetComponent<Image> ().enabled = true;
 
 			btn3.GetComponent<Image> ().enabled = true;
-			iTween.MoveTo (GameObject.Find ("bas2"), iTween.Hash ("x", (float)1.08f, "y", (float)-2.38f, "islocal", true, "time", (float)1f, "easetype", iTween.EaseType.linear));
+			iTween.MoveTo (GameObject.Find ("bas2"), iTween.Hash ("x", 1.08f, "y", -2.38f, "islocal", true, "time", 1f, "easetype", iTween.EaseType.linear));
 
 			yield return new WaitForSeconds (1f);
 			GameObject.Find ("openS").GetComponent<AudioSource> ().Play ();
@@ -450,7 +450,7 @@ public class dryClothes : MonoBehaviour {
 
 
 			GameObject.Find ("w4").GetComponent<Button> ().enabled=true;
-			iTween.ScaleTo(GameObject.Find ("w4"),iTween.Hash("x",(float)1,"y",(float)1.2,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+			iTween.ScaleTo(GameObject.Find ("w4"),iTween.Hash("x",1f,"y",1.2f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 		}
 	}
 
@@ -489,7 +489,7 @@ public class dryClothes : MonoBehaviour {
 			{
 				ar2[i].GetComponent<Drag>().pos = new Vector3(-2.11f,-0.92f,0);
 			}
-			iTween.ScaleTo(ar2[i], iTween.Hash("x", (float)0.6,"y",(float)0.6,"time", (float)1, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
+			iTween.ScaleTo(ar2[i], iTween.Hash("x", 0.6f,"y",0.6f,"time", 1f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
 		}
 
 		yield return new WaitForSeconds (1f);
@@ -507,9 +507,9 @@ public class dryClothes : MonoBehaviour {
 
 		btn1.GetComponent<Image> ().enabled = false;
 		GameObject.Find ("legs").GetComponent<Animator> ().enabled = true;
-		iTween.ScaleTo(GameObject.Find ("bubbles"),iTween.Hash("x",(float)0.6,"y",(float)0.6,"time",(float)1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateBy(GameObject.Find ("bubbles"),iTween.Hash("z",(float)-45,"speed",(float)200,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
-		iTween.ScaleTo(GameObject.Find("water1p"),iTween.Hash("x",(float)1,"y",(float)1,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find ("bubbles"),iTween.Hash("x",0.6f,"y",0.6f,"time",1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateBy(GameObject.Find ("bubbles"),iTween.Hash("z",-45f,"speed",200f,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find("water1p"),iTween.Hash("x",1f,"y",1f,"time",1f,"easetype",iTween.EaseType.linear));
 
 		GameObject.Find ("mS").GetComponent<AudioSource> ().Play ();
 		// Clearing i_time starts this machine's countdown in the next Update.
@@ -527,9 +527,9 @@ public class dryClothes : MonoBehaviour {
 
 		btn2.GetComponent<Image> ().enabled = false;
 		GameObject.Find ("legs2").GetComponent<Animator> ().enabled = true;
-		iTween.ScaleTo(GameObject.Find ("bubbles1"),iTween.Hash("x",(float)0.6,"y",(float)0.6,"time",(float)1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateBy(GameObject.Find ("bubbles1"),iTween.Hash("z",(float)-45,"speed",(float)200,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
-		iTween.ScaleTo(GameObject.Find("water2ap"),iTween.Hash("x",(float)1.5,"y",(float)1,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find ("bubbles1"),iTween.Hash("x",0.6f,"y",0.6f,"time",1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateBy(GameObject.Find ("bubbles1"),iTween.Hash("z",-45f,"speed",200f,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find("water2ap"),iTween.Hash("x",1.5f,"y",1f,"time",1f,"easetype",iTween.EaseType.linear));
 		GameManager.Instance.i_time3 = false;
 
 		GameObject.Find ("mS").GetComponent<AudioSource> ().Play ();
@@ -543,9 +543,9 @@ public class dryClothes : MonoBehaviour {
 		GameManager.Instance.rectno = 3;
 		btn3.GetComponent<Image> ().enabled = false;
 		GameObject.Find ("legs3").GetComponent<Animator> ().enabled = true;
-		iTween.ScaleTo(GameObject.Find ("bubbles2"),iTween.Hash("x",(float)0.6,"y",(float)0.6,"time",(float)1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateBy(GameObject.Find ("bubbles2"),iTween.Hash("z",(float)-45,"speed",(float)200,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
-		iTween.ScaleTo(GameObject.Find("water2p"),iTween.Hash("x",(float)1.5,"y",(float)1,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find ("bubbles2"),iTween.Hash("x",0.6f,"y",0.6f,"time",1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateBy(GameObject.Find ("bubbles2"),iTween.Hash("z",-45f,"speed",200f,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find("water2p"),iTween.Hash("x",1.5f,"y",1f,"time",1f,"easetype",iTween.EaseType.linear));
 		GameManager.Instance.i_time2 = false;
 		GameObject.Find ("mS").GetComponent<AudioSource> ().Play ();
 		StartCoroutine ("ArmAnim2");
@@ -560,9 +560,9 @@ public class dryClothes : MonoBehaviour {
 		GameManager.Instance.rectno = 3;
 		btn4.GetComponent<Image> ().enabled = false;
 		GameObject.Find ("legs4").GetComponent<Animator> ().enabled = true;
-		iTween.ScaleTo(GameObject.Find ("bubbles3"),iTween.Hash("x",(float)0.6,"y",(float)0.6,"time",(float)1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateBy(GameObject.Find ("bubbles3"),iTween.Hash("z",(float)-45,"speed",(float)200,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
-		iTween.ScaleTo(GameObject.Find("water3p"),iTween.Hash("x",(float)1,"y",(float)1,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find ("bubbles3"),iTween.Hash("x",0.6f,"y",0.6f,"time",1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateBy(GameObject.Find ("bubbles3"),iTween.Hash("z",-45f,"speed",200f,"looptype",iTween.LoopType.loop,"easetype",iTween.EaseType.linear));
+		iTween.ScaleTo(GameObject.Find("water3p"),iTween.Hash("x",1f,"y",1f,"time",1f,"easetype",iTween.EaseType.linear));
 		GameManager.Instance.i_time4 = false;
 
 		GameObject.Find ("mS").GetComponent<AudioSource> ().Play ();
@@ -579,7 +579,7 @@ public class dryClothes : MonoBehaviour {
 		GameManager.Instance.flag = false;
 		yield return new WaitForSeconds (2f);
 
-		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",(float)6.47,"y",(float)-0.03,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",6.47f,"y",-0.03f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 		GameObject.Find ("Text3").GetComponent<Text> ().enabled = false;
 		GameObject.Find ("Text4").GetComponent<Text> ().enabled = false;
 
@@ -605,17 +605,17 @@ public class dryClothes : MonoBehaviour {
 	IEnumerator ArmAnim()
 	{
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1"),iTween.Hash("z",-30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2"),iTween.Hash("z",30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1"),iTween.Hash("z",-30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2"),iTween.Hash("z",30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		if (GameManager.Instance.i_timer > 1) {
 			StartCoroutine ("ArmAnim");
 		} else {
-			iTween.RotateTo (GameObject.Find ("Arms1"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.RotateTo (GameObject.Find ("Arms2"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.ScaleTo (GameObject.Find ("water1p"), iTween.Hash ("x", (float)0, "y", (float)0, "time", (float)1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms1"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms2"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.ScaleTo (GameObject.Find ("water1p"), iTween.Hash ("x", 0f, "y", 0f, "time", 1f, "easetype", iTween.EaseType.linear));
 			GameObject.Find ("door1").GetComponent<Button> ().enabled = true;
 		}
 
@@ -628,17 +628,17 @@ public class dryClothes : MonoBehaviour {
 	IEnumerator ArmAnim2()
 	{
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1b"),iTween.Hash("z",-30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2b"),iTween.Hash("z",30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1b"),iTween.Hash("z",-30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2b"),iTween.Hash("z",30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1b"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2b"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1b"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2b"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		if (GameManager.Instance.i_timer2 > 1) {
 			StartCoroutine ("ArmAnim2");
 		} else {
-			iTween.RotateTo (GameObject.Find ("Arms1b"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.RotateTo (GameObject.Find ("Arms2b"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.ScaleTo (GameObject.Find ("water2p"), iTween.Hash ("x", (float)0, "y", (float)0, "time", (float)1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms1b"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms2b"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.ScaleTo (GameObject.Find ("water2p"), iTween.Hash ("x", 0f, "y", 0f, "time", 1f, "easetype", iTween.EaseType.linear));
 			GameObject.Find ("door3").GetComponent<Button> ().enabled = true;
 		}
 
@@ -651,17 +651,17 @@ public class dryClothes : MonoBehaviour {
 	IEnumerator ArmAnim3()
 	{
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1a"),iTween.Hash("z",-30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2a"),iTween.Hash("z",30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1a"),iTween.Hash("z",-30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2a"),iTween.Hash("z",30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1a"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2a"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1a"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2a"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		if (GameManager.Instance.i_timer3 > 1) {
 			StartCoroutine ("ArmAnim3");
 		} else {
-			iTween.RotateTo (GameObject.Find ("Arms1a"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.RotateTo (GameObject.Find ("Arms2a"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.ScaleTo (GameObject.Find ("water2ap"), iTween.Hash ("x", (float)0, "y", (float)0, "time", (float)1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms1a"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms2a"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.ScaleTo (GameObject.Find ("water2ap"), iTween.Hash ("x", 0f, "y", 0f, "time", 1f, "easetype", iTween.EaseType.linear));
 			GameObject.Find ("door2").GetComponent<Button> ().enabled = true;
 		}
 
@@ -674,17 +674,17 @@ public class dryClothes : MonoBehaviour {
 	IEnumerator ArmAnim4()
 	{
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1c"),iTween.Hash("z",-30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2c"),iTween.Hash("z",30f,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1c"),iTween.Hash("z",-30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2c"),iTween.Hash("z",30f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.2f);
-		iTween.RotateTo(GameObject.Find("Arms1c"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
-		iTween.RotateTo(GameObject.Find("Arms2c"),iTween.Hash("z",(float)0,"time",(float)0.2f,"delay",(float)0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms1c"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
+		iTween.RotateTo(GameObject.Find("Arms2c"),iTween.Hash("z",0f,"time",0.2f,"delay",0.1f,"easetype",iTween.EaseType.linear));
 		if (GameManager.Instance.i_timer4 > 1) {
 			StartCoroutine ("ArmAnim4");
 		} else {
-			iTween.RotateTo (GameObject.Find ("Arms1c"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.RotateTo (GameObject.Find ("Arms2c"), iTween.Hash ("z", (float)0, "time", (float)0.2f, "delay", (float)0.1f, "easetype", iTween.EaseType.linear));
-			iTween.ScaleTo (GameObject.Find ("water3p"), iTween.Hash ("x", (float)0, "y", (float)0, "time", (float)1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms1c"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.RotateTo (GameObject.Find ("Arms2c"), iTween.Hash ("z", 0f, "time", 0.2f, "delay", 0.1f, "easetype", iTween.EaseType.linear));
+			iTween.ScaleTo (GameObject.Find ("water3p"), iTween.Hash ("x", 0f, "y", 0f, "time", 1f, "easetype", iTween.EaseType.linear));
 			GameObject.Find ("door4").GetComponent<Button> ().enabled = true;
 		}
 	}
@@ -697,12 +697,12 @@ public class dryClothes : MonoBehaviour {
 		yield return new WaitForSeconds (2f);
 		// x 11.13 places the basket off to the right. The background pan waits 1 s for that move
 		// to finish.
-		iTween.MoveTo(GameObject.Find("bas1"),iTween.Hash("x",(float)11.13,"y",(float)-2.27,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bas1"),iTween.Hash("x",11.13f,"y",-2.27f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 
 
 		yield return new WaitForSeconds (1f);
 
-		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",(float)-3.13,"y",(float)-0.03,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",-3.13f,"y",-0.03f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 		GameObject.Find ("Text").GetComponent<Text> ().enabled = false;
 		GameObject.Find ("Text2").GetComponent<Text> ().enabled = false;
 
@@ -719,7 +719,7 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("open_door2").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (2f);
 
-		iTween.MoveTo(GameObject.Find("bas2"),iTween.Hash("x",(float)11.13,"y",(float)-2.27,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bas2"),iTween.Hash("x",11.13f,"y",-2.27f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 
 
 		// This switches the door logic back to loading and marks the first round as done, so
@@ -728,7 +728,7 @@ public class dryClothes : MonoBehaviour {
 		GameManager.Instance.flag1 = false;
 		yield return new WaitForSeconds (1f);
 
-		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",(float)6.47,"y",(float)0,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",6.47f,"y",0f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 		GameObject.Find ("Text3").GetComponent<Text> ().enabled = false;
 		GameObject.Find ("Text4").GetComponent<Text> ().enabled = false;
 
@@ -748,7 +748,7 @@ public class dryClothes : MonoBehaviour {
 
 
 		GameObject.Find ("w2").GetComponent<Button> ().enabled=true;
-		iTween.ScaleTo(GameObject.Find ("w2"),iTween.Hash("x",(float)1,"y",(float)1.2,"time",(float)1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
+		iTween.ScaleTo(GameObject.Find ("w2"),iTween.Hash("x",1f,"y",1.2f,"time",1f,"easetype",iTween.EaseType.linear,"looptype",iTween.LoopType.pingPong));
 
 	}
 
@@ -758,11 +758,11 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("open_door1").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (2f);
 
-		iTween.MoveTo(GameObject.Find("bas3"),iTween.Hash("x",(float)11.13,"y",(float)-2.27,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bas3"),iTween.Hash("x",11.13f,"y",-2.27f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 
 		yield return new WaitForSeconds (1f);
 
-		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",(float)-3.13,"y",(float)-0.03,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bg"),iTween.Hash("x",-3.13f,"y",-0.03f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 		GameObject.Find ("Text").GetComponent<Text> ().enabled = false;
 		GameObject.Find ("Text2").GetComponent<Text> ().enabled = false;
 
@@ -779,12 +779,12 @@ public class dryClothes : MonoBehaviour {
 		GameObject.Find ("open_door3").GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds (2f);
 
-		iTween.MoveTo(GameObject.Find("bas4"),iTween.Hash("x",(float)11.13,"y",(float)-2.27,"islocal",true,"time",(float)1f,"easetype",iTween.EaseType.linear));
+		iTween.MoveTo(GameObject.Find("bas4"),iTween.Hash("x",11.13f,"y",-2.27f,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 		yield return new WaitForSeconds (1f);
 
 		// The next button bounces into view only after the last basket leaves. Its coordinates are
 		// local UI units, not world units.
-		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",(float)347,"y",(float)-13,"islocal",true,"time",(float)0.5f,"easetype",iTween.EaseType.easeOutBounce));
+		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",347f,"y",-13f,"islocal",true,"time",0.5f,"easetype",iTween.EaseType.easeOutBounce));
 
 	}
 
